@@ -1,0 +1,190 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Xml;
+
+namespace USt_Calc
+{
+  class ConfigHandler
+  {
+    const string _configPath = "config.xml";
+
+    XmlFileHandler _xmlFileHandler; 
+
+    string _taxRate;
+    bool _lastSelection;
+
+    bool _inEuro;
+    string _percentage;
+    string _euro;
+    string _fixcost;
+
+    public string TaxRate
+    {
+      get { return _taxRate; }
+      set { _taxRate = value; }
+    }
+
+    public bool LastSelection
+    {
+      get { return _lastSelection; }
+      set { _lastSelection = value; }
+    }
+
+    public bool InEuro
+    {
+      get { return _inEuro; }
+      set { _inEuro = value; }
+    }
+
+    public string Percentage
+    {
+      get { return _percentage; }
+      set { _percentage = value; }
+    }
+
+    public string Euro
+    {
+      get { return _euro; }
+      set { _euro = value; }
+    }
+
+    public string Fixcost
+    {
+      get { return _fixcost; }
+      set { _fixcost = value; }
+    }
+
+
+
+    /// 
+    /// initialisiert den ConfigHandler
+    /// 
+    /// ConfigException um fehler in Fensterklasse zu melden
+    public void Init()
+    {
+      _lastSelection    = false;
+
+      _taxRate          = "19";
+      _inEuro           = true;
+      _percentage       = "";
+      _euro             = "";
+      _fixcost          = "";
+
+      _xmlFileHandler   = new XmlFileHandler();
+
+      if (!File.Exists(_configPath))
+        CreateConfigFile();
+      else
+        ReadConfig();
+    }
+
+
+
+    /// 
+    /// legt (im Fehlerfall mit eigener Exception für eindeutige Identifizierung) eine neue Konfigurationsdatei an
+    /// 
+    /// ConfigException
+    private void CreateConfigFile()
+    {
+      try
+      {
+        _xmlFileHandler.InitNewXmlFile(_configPath, "configuration");
+
+        XmlNode taxRateNode     = _xmlFileHandler.CreateNode("taxRate");
+        XmlNode rateNode        = _xmlFileHandler.CreateNode("rate", TaxRate);
+        XmlNode lastSelecNode   = _xmlFileHandler.CreateNode("lastSelection", LastSelection.ToString());
+
+        _xmlFileHandler.AppendToParentNode(taxRateNode, rateNode);
+        _xmlFileHandler.AppendToParentNode(taxRateNode, lastSelecNode);
+        _xmlFileHandler.AppendToRoot(taxRateNode);
+
+        XmlNode rentalsMargeNode    = _xmlFileHandler.CreateNode("marge");
+        XmlNode rentalsInEuroNode   = _xmlFileHandler.CreateNode("inEuro", InEuro.ToString());
+        XmlNode rentalsPaNode       = _xmlFileHandler.CreateNode("percentage", Percentage);
+        XmlNode rentalsEuroNode     = _xmlFileHandler.CreateNode("euro", Euro);
+
+        _xmlFileHandler.AppendToParentNode(rentalsMargeNode, rentalsInEuroNode);
+        _xmlFileHandler.AppendToParentNode(rentalsMargeNode, rentalsPaNode);
+        _xmlFileHandler.AppendToParentNode(rentalsMargeNode, rentalsEuroNode);
+        _xmlFileHandler.AppendToRoot(rentalsMargeNode);
+
+        XmlNode costsFixcostNode    = _xmlFileHandler.CreateNode("fixcost", Fixcost);
+
+        _xmlFileHandler.AppendToRoot(costsFixcostNode);
+        _xmlFileHandler.SaveNewXmlFile();
+      }
+      catch
+      {
+        Assembly assembly           = Assembly.GetExecutingAssembly();
+        string path                 = assembly.Location;
+        int pos                     = path.IndexOf(assembly.ManifestModule.Name);
+
+        throw new ConfigException("Die Konfigurationsdatei konnte nicht vollständig angelegt werden.",
+                                  path.Substring(0, pos), _configPath);
+      }
+    }
+
+
+
+    /// 
+    /// liest (im Fehlerfall mit eigener Exception für eindeutige Identifizierung) die Konfigurationsdatei aus
+    /// 
+    /// ConfigException
+    private void ReadConfig()
+    {
+      try
+      {
+        _xmlFileHandler.LoadXmlFile(_configPath);
+
+        if (_xmlFileHandler.FileIsCorrupt)
+          throw new Exception("Die letzten Einstellungen können nicht eingelesen werden.");
+
+        _xmlFileHandler.InitReading();
+
+        TaxRate         = _xmlFileHandler.GetInnerText("//taxRate/rate");
+        LastSelection   = Convert.ToBoolean(_xmlFileHandler.GetInnerText("//taxRate/lastSelection"));
+        InEuro          = Convert.ToBoolean(_xmlFileHandler.GetInnerText("//marge/inEuro"));
+        Percentage      = _xmlFileHandler.GetInnerText("//marge/percentage");
+        Euro            = _xmlFileHandler.GetInnerText("//marge/euro");
+        Fixcost         = _xmlFileHandler.GetInnerText("//fixcost");
+      }
+      catch
+      {
+        Assembly assembly           = Assembly.GetExecutingAssembly();
+        string path                 = assembly.Location;
+        int pos                     = path.IndexOf(assembly.ManifestModule.Name);
+
+        throw new ConfigException("Die Konfigurationsdatei ist beschädigt.", 
+                                  path.Substring(0, pos), _configPath);
+      }
+    }
+
+
+
+    /// 
+    /// sichert bei Beendigung alle Konfigurationsdatei relevanter Parameter
+    /// 
+    internal void Save()
+    {
+      _xmlFileHandler.UpdateNode("rate", TaxRate);
+      _xmlFileHandler.UpdateNode("lastSelection", LastSelection.ToString());
+      _xmlFileHandler.UpdateNode("inEuro", InEuro.ToString());
+      _xmlFileHandler.UpdateNode("percentage", Percentage);
+      _xmlFileHandler.UpdateNode("euro", Euro);
+      _xmlFileHandler.UpdateNode("fixcost", Fixcost);
+      _xmlFileHandler.SaveXmlFile(_configPath);
+    }
+
+
+
+    /// 
+    /// speichert bei Änderung des Steuersatzes die Konfigurationsdatei ab
+    /// 
+    internal void SaveTaxRate()
+    {
+      _xmlFileHandler.UpdateNode("rate", TaxRate);
+      _xmlFileHandler.SaveXmlFile(_configPath);
+    }
+  }
+}
