@@ -99,19 +99,19 @@ namespace USt_Calc
         _xmlFileHandler.AppendToParentNode(taxRateNode, lastSelecNode);
         _xmlFileHandler.AppendToRoot(taxRateNode);
 
-        XmlNode rentalsMargeNode    = _xmlFileHandler.CreateNode("marge");
-        XmlNode rentalsInEuroNode   = _xmlFileHandler.CreateNode("inEuro", InEuro.ToString());
-        XmlNode rentalsPaNode       = _xmlFileHandler.CreateNode("percentage", Percentage);
-        XmlNode rentalsEuroNode     = _xmlFileHandler.CreateNode("euro", Euro);
+        XmlNode margeNode       = _xmlFileHandler.CreateNode("marge");
+        XmlNode inEuroNode      = _xmlFileHandler.CreateNode("inEuro", InEuro.ToString());
+        XmlNode percentageNode  = _xmlFileHandler.CreateNode("percentage", Percentage);
+        XmlNode euroNode        = _xmlFileHandler.CreateNode("euro", Euro);
 
-        _xmlFileHandler.AppendToParentNode(rentalsMargeNode, rentalsInEuroNode);
-        _xmlFileHandler.AppendToParentNode(rentalsMargeNode, rentalsPaNode);
-        _xmlFileHandler.AppendToParentNode(rentalsMargeNode, rentalsEuroNode);
-        _xmlFileHandler.AppendToRoot(rentalsMargeNode);
+        _xmlFileHandler.AppendToParentNode(margeNode, inEuroNode);
+        _xmlFileHandler.AppendToParentNode(margeNode, percentageNode);
+        _xmlFileHandler.AppendToParentNode(margeNode, euroNode);
+        _xmlFileHandler.AppendToRoot(margeNode);
 
-        XmlNode costsFixcostNode    = _xmlFileHandler.CreateNode("fixcost", Fixcost);
+        XmlNode fixcostNode     = _xmlFileHandler.CreateNode("fixcost", Fixcost);
 
-        _xmlFileHandler.AppendToRoot(costsFixcostNode);
+        _xmlFileHandler.AppendToRoot(fixcostNode);
         _xmlFileHandler.SaveNewXmlFile();
       }
       catch
