@@ -57,10 +57,10 @@ namespace USt_Calc
 
 
 
-    /// 
+    /// <summary>
     /// initialisiert den ConfigHandler
-    /// 
-    /// ConfigException um fehler in Fensterklasse zu melden
+    /// </summary>
+    /// <exception cref="ConfigException">um fehler in Fensterklasse zu melden</exception>
     public void Init()
     {
       _lastSelection    = false;
@@ -81,10 +81,10 @@ namespace USt_Calc
 
 
 
-    /// 
+    /// <summary>
     /// legt (im Fehlerfall mit eigener Exception für eindeutige Identifizierung) eine neue Konfigurationsdatei an
-    /// 
-    /// ConfigException
+    /// </summary>
+    /// <exception cref="ConfigException"/>
     private void CreateConfigFile()
     {
       try
@@ -127,10 +127,10 @@ namespace USt_Calc
 
 
 
-    /// 
+    /// <summary>
     /// liest (im Fehlerfall mit eigener Exception für eindeutige Identifizierung) die Konfigurationsdatei aus
-    /// 
-    /// ConfigException
+    /// </summary>
+    /// <exception cref="ConfigException"/>
     private void ReadConfig()
     {
       try
@@ -162,9 +162,9 @@ namespace USt_Calc
 
 
 
-    /// 
+    /// <summary>
     /// sichert bei Beendigung alle Konfigurationsdatei relevanter Parameter
-    /// 
+    /// </summary>
     internal void Save()
     {
       _xmlFileHandler.UpdateNode("rate", TaxRate);
@@ -178,9 +178,9 @@ namespace USt_Calc
 
 
 
-    /// 
+    /// <summary>
     /// speichert bei Änderung des Steuersatzes die Konfigurationsdatei ab
-    /// 
+    /// </summary>
     internal void SaveTaxRate()
     {
       _xmlFileHandler.UpdateNode("rate", TaxRate);

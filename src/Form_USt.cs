@@ -14,9 +14,9 @@ namespace USt_Calc
 
 
 
-    /// 
+    /// <summary>
     /// liest die Konfiguration ein und zeigt sie an, beendet im Fehlerfall das Programm
-    /// 
+    /// </summary>
     private void Form_USt_Load(object sender, EventArgs e)
     {
       ConfigHandler configHandler = new ConfigHandler();
@@ -43,9 +43,9 @@ namespace USt_Calc
 
 
 
-    /// 
+    /// <summary>
     /// berechnet Netto, USt und Brutto oder gibt bei ungültiger Eingabe einen Hinweis aus
-    /// 
+    /// </summary>
     private void button_Calculate_Click(object sender, EventArgs e)
     {
       decimal amount, rate, margin, fixcost;
@@ -67,9 +67,9 @@ namespace USt_Calc
 
 
 
-    /// 
+    /// <summary>
     /// liest eine Zahl ein, ein leeres Feld zählt als 0
-    /// 
+    /// </summary>
     private static bool TryParseOrZero(string text, out decimal value)
     {
       value = 0;
@@ -78,9 +78,9 @@ namespace USt_Calc
 
 
 
-    /// 
+    /// <summary>
     /// speichert einen geänderten Steuersatz sofort ab
-    /// 
+    /// </summary>
     private void textBox_TaxRate_Validated(object sender, EventArgs e)
     {
       if (_configHandler == null || textBox_TaxRate.Text == _configHandler.TaxRate)
@@ -92,9 +92,9 @@ namespace USt_Calc
 
 
 
-    /// 
+    /// <summary>
     /// übergibt beim Schließen alle Eingaben an den ConfigHandler und sichert sie
-    /// 
+    /// </summary>
     private void Form_USt_FormClosing(object sender, FormClosingEventArgs e)
     {
       if (_configHandler == null)
